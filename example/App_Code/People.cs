@@ -10,6 +10,7 @@ public class People
 		{
 			table = new DataTable();
 			table.Columns.Add("Id", typeof(int));
+			table.PrimaryKey = new[] { table.Columns[0] };
 			table.Columns.Add("Name");
 			table.Columns.Add("City");
 			table.Rows.Add(1, "Ann", "Oslo");
@@ -20,7 +21,7 @@ public class People
 
 	public void Update(int Id, string Name, string City)
 	{
-		DataRow row = table.Select("Id = " + Id)[0];
+		DataRow row = table.Rows.Find(Id);
 		row["Name"] = Name;
 		row["City"] = City;
 	}
