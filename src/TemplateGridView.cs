@@ -32,7 +32,7 @@ namespace TemplateGridView
 
 		protected override void ExtractRowValues(IOrderedDictionary fieldValues, GridViewRow row, bool includeReadOnlyFields, bool includePrimaryKey)
 		{
-			if (_EnableTemplateEditing)
+			if (_EnableTemplateEditing && (row.RowState & DataControlRowState.Edit) != 0)
 			{
 				// Values are read from cell 0 only, because InitializeRow replaces an edited row's
 				// cells with one spanning cell that holds the template. Only the template's
