@@ -37,9 +37,9 @@ namespace TemplateGridView
 				// Values are read from cell 0 only, because InitializeRow replaces an edited row's
 				// cells with one spanning cell that holds the template. Only the template's
 				// two-way bound keys are added to fieldValues.
-				IOrderedDictionary dictionary = _EditItemTemplate.ExtractValues((Control)row.Cells[0]);
-				foreach(string value in dictionary.Keys)
-					fieldValues.Add(value, dictionary[value]);
+				IOrderedDictionary dictionary = _EditItemTemplate.ExtractValues(row.Cells[0]);
+				foreach(string key in dictionary.Keys)
+					fieldValues.Add(key, dictionary[key]);
 			}
 			else
 				base.ExtractRowValues (fieldValues, row, includeReadOnlyFields, includePrimaryKey);
@@ -52,12 +52,11 @@ namespace TemplateGridView
 			DataControlRowState rs = row.RowState & DataControlRowState.Edit;
 			if (row.RowType == DataControlRowType.DataRow && rs != 0 && _EnableTemplateEditing)
 			{
-				int columnCount = fields.Length;
 				row.Cells.Clear();
 				TableCell cell = new TableCell();
 				// The single cell spans every field, so an edit row with 5 fields gets ColumnSpan
 				// 5.
-				cell.ColumnSpan = columnCount;
+				cell.ColumnSpan = fields.Length;
 				_EditItemTemplate.InstantiateIn(cell);
 				row.Cells.Add(cell);
 			}
